@@ -10,7 +10,7 @@ public class Drag : MonoBehaviour
 {
   /// <summary>
   /// AudioSource holder for the shower loop. It is shared by all three showers, which start it on
-  /// press and stop it on release.
+  /// press and stop it on release or when their step completes.
   /// </summary>
   public GameObject shawer_sound;
     #region Properties
@@ -56,8 +56,7 @@ public class Drag : MonoBehaviour
         }
 
         // Each shower starts its own particle system together with the shared shower sound.
-        // Release stops them again, and so does finishing that shower's step, which stops only its
-        // particles.
+        // Release stops them again, and so does finishing that shower's step.
         if (gameObject.transform.name == "showrr")
         {
             GameObject.Find("shower_particl").GetComponent<ParticleSystem>().Play();
@@ -194,10 +193,10 @@ public class Drag : MonoBehaviour
                             {
 
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back1();
-                                // Only the particles are stopped when the step completes. The
-                                // shower sound stops only through OnMouseUp, which no longer runs
-                                // once this component is destroyed.
+                                // The particles and the shower sound are stopped here, since
+                                // OnMouseUp no longer runs once this component is destroyed.
                                 GameObject.Find("shower_particl").GetComponent<ParticleSystem>().Stop();
+                                shawer_sound.GetComponent<AudioSource>().Stop();
                                 Debug.Log("ed");
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
                             }
@@ -324,6 +323,7 @@ public class Drag : MonoBehaviour
                             {
                                  GameObject.Destroy(gameObject.GetComponent<Drag>());
                                  GameObject.Find("shower_particl2").GetComponent<ParticleSystem>().Stop();
+                                 shawer_sound.GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back2();
                             }
 
@@ -452,6 +452,7 @@ public class Drag : MonoBehaviour
                                 {
                                  GameObject.Destroy(gameObject.GetComponent<Drag>());
                                  GameObject.Find("shower_particl3").GetComponent<ParticleSystem>().Stop();
+                                 shawer_sound.GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back3();
                                 }
                             }

@@ -207,6 +207,15 @@ public class shirt_complete_scene : MonoBehaviour
 		Invoke ("shirt_cutpiece", 0.1f);
 	}
 
+	public void shirt_cutpiece(){
+		// As in sessior_button: the cut pieces are shown and the whole shirt sprite is hidden.
+		GameObject.Find ("cut_shirt1").GetComponent<SpriteRenderer> ().enabled = true;
+		GameObject.Find ("shirt1 colar").GetComponent<SpriteRenderer> ().enabled = true;
+		GameObject.Find ("shirt1-left-arm").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find ("shirt1right arm").GetComponent<SpriteRenderer>().enabled=true;
+		GameObject.Find ("shirt1").GetComponent<SpriteRenderer> ().enabled = false;
+	}
+
 	public void cutter(){
 		iTween.MoveTo (GameObject.Find ("hand_cutter"), iTween.Hash ("position",new Vector3 (3.43f ,-2.023f,0.0f), "delay", 1.0f, "time", 1f, "islocal", true));
 	}
