@@ -62,7 +62,7 @@ public static class Program
             {
                 Run(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
             }
-            catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
+            catch (Exception e)
             {
                 Console.WriteLine("error: " + line.Trim() + ": " + e.Message);
             }
