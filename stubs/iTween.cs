@@ -45,14 +45,19 @@ public class iTween : MonoBehaviour
         return args.Contains(key) ? Convert.ToSingle(args[key]) : 0f;
     }
 
+    bool Local
+    {
+        get { return args.Contains("islocal") && (bool)args["islocal"]; }
+    }
+
     Vector3 Value
     {
-        get { return rotating ? transform.localEulerAngles : args.Contains("islocal") && (bool)args["islocal"] ? transform.localPosition : transform.position; }
+        get { return rotating ? transform.localEulerAngles : Local ? transform.localPosition : transform.position; }
         set
         {
             if (rotating)
                 transform.localEulerAngles = value;
-            else if (args.Contains("islocal") && (bool)args["islocal"])
+            else if (Local)
                 transform.localPosition = value;
             else
                 transform.position = value;
