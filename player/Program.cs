@@ -41,9 +41,14 @@ public static class Program
         "cucumber_mask-brush", "showrr3", "towel3", "pimple-cleanser",
     };
 
-    // The face sprites that the spa tools fade in start unseen.
-    static readonly string[] fadedIn = new[] { "whitening-mask", "tomatomask", "cucumbermask" }
-        .Concat(Enumerable.Range(1, 14).Select(i => "water drop" + i)).ToArray();
+    // The sprites that a scene fades in start unseen: the face sprites of the spa tools and the
+    // pressing spray's drops.
+    static readonly Dictionary<string, string[]> fadedIn = new Dictionary<string, string[]>
+    {
+        { "face_spa_scene", new[] { "whitening-mask", "tomatomask", "cucumbermask" }
+            .Concat(Enumerable.Range(1, 14).Select(i => "water drop" + i)).ToArray() },
+        { "pressing_scene", Enumerable.Range(1, 4).Select(i => "water-drops" + i).ToArray() },
+    };
 
     static Dictionary<string, GameObject> fieldObjects;
 
@@ -89,12 +94,11 @@ public static class Program
             Add(new GameObject("exit_script"), typeof(exit_script));
         }
         if (scene == "face_spa_scene")
-        {
             foreach (string tool in spaTools)
                 Add(new GameObject(tool), typeof(Drag));
-            foreach (string sprite in fadedIn)
+        if (fadedIn.ContainsKey(scene))
+            foreach (string sprite in fadedIn[scene])
                 new GameObject(sprite).AddComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
-        }
         if (scene == "shirt_cutting" || scene == "coat_cutting")
             Add(new GameObject("sessior"), typeof(Drag));
     }

@@ -7,8 +7,8 @@ public class PressingTests
     {
         string printed = Play.Run(Play.ToPressing, "show pant1", "show pent_waves", "show water_machine_icon_button", "wait 1.5",
             "show water_machine_icon_button", "click water_machine_icon_button water_machine",
-            "click water_machine_on_button water_machine_button", "wait 2", "show water-drops2", "show shower_particl", "wait 9",
-            "show steamer_machine_icon_button", "click steamer_machine_icon_button steamer_machine",
+            "click water_machine_on_button water_machine_button", "show water-drops2", "wait 2", "show water-drops2",
+            "show shower_particl", "wait 9", "show steamer_machine_icon_button", "click steamer_machine_icon_button steamer_machine",
             "click steamer_machine_on_button steamer_machine_start", "wait 9", "show pent_waves", "show water-drops1", "show Steam",
             "show steamer_up", "wait 14");
 
@@ -16,7 +16,8 @@ public class PressingTests
         Assert.Contains("enabled=True", Play.Shown(printed, "pent_waves")[0]);
         Assert.Contains("active=False", Play.Shown(printed, "water_machine_icon_button")[0]);
         Assert.Contains("active=True", Play.Shown(printed, "water_machine_icon_button")[1]);
-        Assert.True(Play.Alpha(Play.Shown(printed, "water-drops2")[0]) > 1.2f);
+        Assert.True(Play.Alpha(Play.Shown(printed, "water-drops2")[0]) < 0.01f);
+        Assert.InRange(Play.Alpha(Play.Shown(printed, "water-drops2")[1]), 0.1f, 0.9f);
         Assert.Contains("ParticleSystem playing=True", Play.Shown(printed, "shower_particl")[0]);
         Assert.Contains("active=True", Play.Shown(printed, "steamer_machine_icon_button")[0]);
         Assert.Contains("enabled=False", Play.Shown(printed, "pent_waves")[1]);
