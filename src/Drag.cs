@@ -141,11 +141,12 @@ public class Drag : MonoBehaviour
                             if (GameObject.Find("whitening-mask").GetComponent<SpriteRenderer>().color.a >= 1f)
                             {
                                 // Removing this component ends all further drag handling for this
-                                // tool, including OnMouseUp. From then on this script no longer
-                                // restores the tool's position or shows the cursor again. Destroy
+                                // tool, including OnMouseUp, so the cursor is shown again here. From
+                                // then on this script no longer restores the tool's position. Destroy
                                 // takes effect at the end of the frame, so the lines after it in
                                 // this block still run.
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                                 GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                  GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().whitening_mask_back();
                             }
@@ -193,12 +194,14 @@ public class Drag : MonoBehaviour
                             {
 
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back1();
-                                // The particles and the shower sound are stopped here, since
-                                // OnMouseUp no longer runs once this component is destroyed.
+                                // The particles and the shower sound are stopped and the cursor
+                                // shown here, since OnMouseUp no longer runs once this component
+                                // is destroyed.
                                 GameObject.Find("shower_particl").GetComponent<ParticleSystem>().Stop();
                                 shawer_sound.GetComponent<AudioSource>().Stop();
                                 Debug.Log("ed");
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                             }
 
 
@@ -245,6 +248,7 @@ public class Drag : MonoBehaviour
                             if (GameObject.Find("water drop1").GetComponent<SpriteRenderer>().color.a <= 0f)
                             {
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                                 GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                  GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().towel_back1();
                             }
@@ -281,6 +285,7 @@ public class Drag : MonoBehaviour
                                 // matches the other blocks where Destroy comes first.
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().tomato_mask_back();
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                                 GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                             }
 
@@ -322,6 +327,7 @@ public class Drag : MonoBehaviour
                              if(GameObject.Find("tomatomask").GetComponent<SpriteRenderer>().color.a<=0f)
                             {
                                  GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                 Cursor.visible = true;
                                  GameObject.Find("shower_particl2").GetComponent<ParticleSystem>().Stop();
                                  shawer_sound.GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back2();
@@ -370,6 +376,7 @@ public class Drag : MonoBehaviour
                             {
 
                                  GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                 Cursor.visible = true;
                                 GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().towel_back2();
                             }
@@ -402,6 +409,7 @@ public class Drag : MonoBehaviour
                             if (GameObject.Find("cucumbermask").GetComponent<SpriteRenderer>().color.a >= 1f)
                             {
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                                  GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                  GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().cucmber_mask_back();
 
@@ -451,6 +459,7 @@ public class Drag : MonoBehaviour
                                 if(GameObject.Find("water drop1").GetComponent<SpriteRenderer>().color.a>=1f)
                                 {
                                  GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                 Cursor.visible = true;
                                  GameObject.Find("shower_particl3").GetComponent<ParticleSystem>().Stop();
                                  shawer_sound.GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().showrr_back3();
@@ -499,6 +508,7 @@ public class Drag : MonoBehaviour
                             if (GameObject.Find("water drop1").GetComponent<SpriteRenderer>().color.a <= 0f)
                             {
                                 GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                Cursor.visible = true;
                                 GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                 GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().towel_back3();
                             }
@@ -541,6 +551,7 @@ public class Drag : MonoBehaviour
                                 if (GameObject.Find("pimples").GetComponent<SpriteRenderer>().color.a <= 0f)
                                 {
                                     GameObject.Destroy(gameObject.GetComponent<Drag>());
+                                    Cursor.visible = true;
                                     GameObject.Find("Spunch_S").GetComponent<AudioSource>().Stop();
                                     GameObject.Find("face_spa_scene").GetComponent<face_spa_scene>().pimple_cleanser_back();
 

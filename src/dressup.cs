@@ -548,15 +548,12 @@ public class dressup : MonoBehaviour
         GameManager.Instance.dressup_counter++;
         if (GameManager.Instance.dressup_counter == 4)
         {
-            // Only this path passes an oncomplete callback. The dialog opens by itself only when
-            // the coat-collar panel is the 4th one opened.
-            iTween.MoveTo(GameObject.Find("home"), iTween.Hash("position", new Vector3(420f, 169f, 0f), "time", 1f, "islocal", true, "oncomplete", "back_button", "oncompletetarget", this.gameObject));
+            iTween.MoveTo(GameObject.Find("home"), iTween.Hash("position", new Vector3(420f, 169f, 0f), "time", 1f, "islocal", true));
         }
     }
 
     /// <summary>
-    /// Called by name from iTween's oncomplete, so renaming it breaks the callback without any
-    /// compile error.
+    /// The home button's handler, once the button has slid in on the 4th panel opened.
     /// </summary>
     public void back_button()
     {
@@ -564,7 +561,7 @@ public class dressup : MonoBehaviour
     }
     IEnumerator go_next1()
     {
-        // The half-second pause after the slide-in finishes comes before child 1 appears.
+        // The half-second pause after the tap comes before child 1 appears.
         yield return new WaitForSeconds(0.5f);
         gameObject.transform.GetChild(1).gameObject.SetActive(true);
     }

@@ -32,14 +32,13 @@ public class DressupTests
     }
 
     [Fact]
-    public void CoatCollarPanelGoesHomeByItselfOnlyAsTheFourthOpened()
+    public void CoatCollarPanelOpenedFourthSlidesTheHomeButtonInAndStays()
     {
         string printed = Play.Run(Play.ToDressup, "click button coatcolarpanal", "click button hatpanal", "click button maskpanal",
-            "wait 6", "show home", "click button coatcolarpanal", "wait 6");
+            "click button coatcolarpanal", "wait 6", "show home");
 
-        string[] parts = printed.Split("home: active=");
-        Assert.DoesNotContain("ad: video", parts[0]);
-        Assert.EndsWith("ad: video\nscene: mainmenu\nad: banner TopBanner\n", parts[1]);
+        Assert.Contains("position=(420.00, 169.00, 0.00)", Play.Shown(printed, "home")[0]);
+        Assert.DoesNotContain("ad: video", printed);
     }
 
     [Fact]

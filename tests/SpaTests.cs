@@ -13,6 +13,7 @@ public class SpaTests
         Assert.Contains("AudioSource playing=False", Play.Shown(printed, "shawer_sound")[0]);
         Assert.Contains("ParticleSystem playing=True", Play.Shown(printed, "end_p")[0]);
         Assert.DoesNotContain("error:", printed);
+        Assert.True(UnityEngine.Cursor.visible);
         Assert.EndsWith("scene: dressup\nad: banner BottomRight\n", printed);
     }
 
