@@ -322,7 +322,7 @@ public class stiching_scene : MonoBehaviour
     /// </summary>
     IEnumerator shirtstopanimator()
     {
-        yield return new WaitForSeconds((float)40.5);
+        yield return new WaitForSeconds(40.5f);
         GameObject.Find("machine sketching").GetComponent<AudioSource>().Stop();
         GameObject.Find("machine-slider").GetComponent<Animator>().enabled = false;
         // This check always passes because the Animator was disabled on the line above, so
@@ -335,7 +335,7 @@ public class stiching_scene : MonoBehaviour
     IEnumerator stopanimator()
     {
         // The coat waits 44.3 seconds, which must match the coat slider animation.
-        yield return new WaitForSeconds((float)44.3);
+        yield return new WaitForSeconds(44.3f);
         GameObject.Find("machine sketching").GetComponent<AudioSource>().Stop();
         GameObject.Find("machine-slider_coat").GetComponent<Animator>().enabled = false;
         if (GameObject.Find("machine-slider_coat").GetComponent<Animator>().enabled == false)
@@ -347,7 +347,7 @@ public class stiching_scene : MonoBehaviour
     IEnumerator pentstopanimator()
     {
         // The trousers wait 42.5 seconds, which must match the trousers slider animation.
-        yield return new WaitForSeconds((float)42.5);
+        yield return new WaitForSeconds(42.5f);
         GameObject.Find("machine sketching").GetComponent<AudioSource>().Stop();
         GameObject.Find("machine-slider_pent").GetComponent<Animator>().enabled = false;
         if (GameObject.Find("machine-slider_pent").GetComponent<Animator>().enabled == false)
