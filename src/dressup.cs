@@ -110,7 +110,7 @@ public class dressup : MonoBehaviour
         GameManager.Instance.dressup_counter = 0;
         // The banner slides in to local x 0, then the second tween starts after 2.5 s. That is 1.5
         // s of hold once the 1 s entry ends, after which it slides back out to x 10.46.
-        iTween.MoveTo(GameObject.Find("timetoready"), iTween.Hash("position", new Vector3(00f, 1.91f, 0f), "time", 1f, "islocal",true));
+        iTween.MoveTo(GameObject.Find("timetoready"), iTween.Hash("position", new Vector3(0f, 1.91f, 0f), "time", 1f, "islocal",true));
         iTween.MoveTo(GameObject.Find("timetoready"), iTween.Hash("position", new Vector3(10.46f, 1.91f, 0f), "delay", 2.5f, "time", 1f, "islocal", true));
         GameObject.Find("its time to get ready").GetComponent<AudioSource>().Play();
         start_p.GetComponent<ParticleSystem>().Play();
