@@ -53,6 +53,6 @@ public class DressupTests
             "ad: banner BottomBanner", "ad: interstitial", "scene: pressing_scene", "ad: interstitial", "ad: banner TopLeft",
             "scene: stiching", "ad: banner top", "ad: interstitial", "scene: face_spa_scene", "ad: banner BottomBanner",
             "scene: dressup", "ad: banner BottomRight", "ad: video", "scene: mainmenu", "ad: banner TopBanner",
-        }, Play.Ads(printed));
+        }, Play.ScenesAndAds(printed));
     }
 }

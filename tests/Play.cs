@@ -80,7 +80,7 @@ public static class Play
     }
 
     /// <summary>The scene and ad lines, in order.</summary>
-    public static string[] Ads(string printed)
+    public static string[] ScenesAndAds(string printed)
     {
         return printed.Split('\n').Where(line => line.StartsWith("scene: ") || line.StartsWith("ad: ")).ToArray();
     }
